@@ -18,4 +18,12 @@ public class SceneTests
     }
 
     private static string Sides(Tile tile) => string.Join(",", tile.adjacent.Keys.Order().Select(side => side + tile.adjacent[side].name[4..]));
+
+    [Theory, InlineData(1), InlineData(2)]
+    public void CameraFollowsLobbyCount(int players)
+    {
+        var cameras = Program.Load(false, players);
+        Assert.Equal((players == 1, players == 2), (cameras[0].activeSelf, cameras[1].activeSelf));
+        Assert.Empty(InstanceFinder.ServerManager.Spawned);
+    }
 }
